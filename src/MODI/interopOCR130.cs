@@ -87,6 +87,12 @@ namespace MODI {
         }
     }
     
+    [System.Runtime.InteropServices.GuidAttribute("D8363824-4B07-423B-8803-49B470434F3D")]
+    [System.Runtime.InteropServices.ComImportAttribute()]
+    [System.Runtime.InteropServices.TypeIdentifierAttribute()]
+    public interface Words : IWords {
+    }
+    
     [System.Runtime.InteropServices.GuidAttribute("895C88A9-8598-44CC-91C4-8010AE2475EB")]
     [System.Runtime.InteropServices.ComImportAttribute()]
     [System.Runtime.InteropServices.TypeIdentifierAttribute()]
@@ -104,6 +110,12 @@ namespace MODI {
         }
     }
     
+    [System.Runtime.InteropServices.GuidAttribute("895C88A9-8598-44CC-91C4-8010AE2475EB")]
+    [System.Runtime.InteropServices.ComImportAttribute()]
+    [System.Runtime.InteropServices.TypeIdentifierAttribute()]
+    public interface MiRects : IMiRects {
+    }
+    
     [System.Runtime.InteropServices.GuidAttribute("C300C846-A3FD-4A5B-AD65-4A6AB46B7821")]
     [System.Runtime.InteropServices.ComImportAttribute()]
     [System.Runtime.InteropServices.TypeIdentifierAttribute()]
@@ -114,6 +126,12 @@ namespace MODI {
             [System.Runtime.InteropServices.DispIdAttribute(6)]
             get;
         }
+    }
+    
+    [System.Runtime.InteropServices.GuidAttribute("C300C846-A3FD-4A5B-AD65-4A6AB46B7821")]
+    [System.Runtime.InteropServices.ComImportAttribute()]
+    [System.Runtime.InteropServices.TypeIdentifierAttribute()]
+    public interface Layout : ILayout {
     }
     
     [System.Runtime.InteropServices.GuidAttribute("77096557-54CA-45C8-81C9-E70C2ABAA0FB")]
@@ -131,6 +149,12 @@ namespace MODI {
             [System.Runtime.InteropServices.DispIdAttribute(0)]
             get;
         }
+    }
+    
+    [System.Runtime.InteropServices.GuidAttribute("77096557-54CA-45C8-81C9-E70C2ABAA0FB")]
+    [System.Runtime.InteropServices.ComImportAttribute()]
+    [System.Runtime.InteropServices.TypeIdentifierAttribute()]
+    public interface Images : IImages {
     }
     
     [System.Runtime.InteropServices.GuidAttribute("87D6FB47-7CFA-4DB3-82CD-E8DCC5BDA7AB")]
