@@ -14,10 +14,10 @@ namespace SYDERO
         /// <summary>
         /// 构造函数接收一个参数
         /// </summary>
-        public JetDatabase(string filen)
+        public JetDatabase(string filename)
         {
-            _filename = filen;
-            _conn = @"Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + filen + ";Jet OleDb:DataBase Password=DB_PASSWORD_PLACEHOLDER";
+            _filename = filename;
+            _conn = @"Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + filename + ";Jet OleDb:DataBase Password=DB_PASSWORD_PLACEHOLDER";
         }
 
         /// <summary>
