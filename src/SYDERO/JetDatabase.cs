@@ -9,7 +9,7 @@ namespace SYDERO
     {
         public OleDbConnection Connection;
         public string _filename;
-        public String _conn;
+        public String _connectionString;
 
         /// <summary>
         /// 构造函数接收一个参数
@@ -17,7 +17,7 @@ namespace SYDERO
         public JetDatabase(string filename)
         {
             _filename = filename;
-            _conn = @"Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + filename + ";Jet OleDb:DataBase Password=DB_PASSWORD_PLACEHOLDER";
+            _connectionString = @"Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + filename + ";Jet OleDb:DataBase Password=DB_PASSWORD_PLACEHOLDER";
         }
 
         /// <summary>
@@ -27,7 +27,7 @@ namespace SYDERO
         {
             try
             {
-                Connection = new OleDbConnection(_conn);
+                Connection = new OleDbConnection(_connectionString);
                 Connection.Open();
             }
             catch (Exception)
