@@ -43,15 +43,15 @@ namespace MODI
             Image image = null;
             foreach (string line in tsv.Split('\n'))
             {
-                string[] f = line.Split('\t');
-                if (f[0] == "1")
+                string[] fields = line.Split('\t');
+                if (fields[0] == "1")
                 {
-                    images.Add(image = new Image(int.Parse(f[8]), int.Parse(f[9])));
+                    images.Add(image = new Image(int.Parse(fields[8]), int.Parse(fields[9])));
                 }
-                else if (f[0] == "5")
+                else if (fields[0] == "5")
                 {
-                    int left = int.Parse(f[6]), top = int.Parse(f[7]);
-                    image.Words.Add(new Word(f[11], new MiRect(left, top, left + int.Parse(f[8]), top + int.Parse(f[9]))));
+                    int left = int.Parse(fields[6]), top = int.Parse(fields[7]);
+                    image.Words.Add(new Word(fields[11], new MiRect(left, top, left + int.Parse(fields[8]), top + int.Parse(fields[9]))));
                 }
             }
         }
